@@ -72,10 +72,7 @@ namespace FastnotePlus
 		{
 			Notebook newBook = new Notebook();
 			newBook.Name = notebookName;
-			// The returned notebook is the local object, so it carries no server-assigned Guid.
-			_noteStore.createNotebook(_authenticationResult.AuthenticationToken, newBook);
-
-			return newBook;
+			return _noteStore.createNotebook(_authenticationResult.AuthenticationToken, newBook);
 		}
 
 		public List<Tag> GetTagList()

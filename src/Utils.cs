@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using MarkdownSharp = HeyRed.MarkdownSharp;
 
 namespace FastnotePlus
 {

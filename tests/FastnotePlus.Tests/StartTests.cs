@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace FastnotePlus.Tests
@@ -10,6 +11,25 @@ namespace FastnotePlus.Tests
 	/// </summary>
 	public class StartTests
 	{
+		// Windows of this process's own forms are left out of what the tests look for.
+		private readonly string[] _before = Ui.Windows("to Evernote").Concat(Ui.Windows("FastnotePlus")).ToArray();
+
+		private string[] Windows(string title)
+		{
+			return Ui.Windows(title).Except(_before).ToArray();
+		}
+
+		/// <summary>
+		/// Ends a started program and waits until it and its windows are gone, so that the next
+		/// start finds no other copy.
+		/// </summary>
+		private void Stop(Process program)
+		{
+			if ( !program.HasExited ) program.Kill();
+			program.WaitForExit();
+			Ui.Pump(() => Windows("to Evernote").Length == 0 && Windows("FastnotePlus").Length == 0);
+		}
+
 		[Fact]
 		public void FirstStartWritesTheDefaultsAndOpensTheWindow()
 		{
@@ -18,14 +38,14 @@ namespace FastnotePlus.Tests
 			{
 				try
 				{
-					Ui.Pump(() => Ui.Windows("to Evernote").Length == 1);
+					Ui.Pump(() => Windows("to Evernote").Length == 1);
 					var saved = Ui.Settings(path).Data;
 					Assert.Equal("yyyy年のメモ", saved.NotebookNameOfEvernote);
 					Assert.Equal(Constants.DEFAULT_CUSTOMIZE_FORMAT_TEXT, saved.CustomizeFormatText);
 				}
 				finally
 				{
-					program.Kill();
+					Stop(program);
 				}
 			}
 		}
@@ -38,10 +58,11 @@ namespace FastnotePlus.Tests
 			using ( var program = Ui.StartProgram(path) )
 			{
 				string[] box = null;
-				Ui.Pump(() => (box = Ui.Windows("FastnotePlus")).Length == 1);
-				Assert.Empty(Ui.Windows("to Evernote"));
+				Ui.Pump(() => (box = Windows("FastnotePlus")).Length == 1);
+				Assert.Empty(Windows("to Evernote"));
 				Process.Start("xdotool", "key --window " + box[0] + " Return").WaitForExit();
 				Assert.True(program.WaitForExit(10000));
+				Stop(program);
 				Assert.Equal("<Settings><BaseFontSize>big</BaseFontSize></Settings>", File.ReadAllText(path));
 			}
 		}
@@ -55,7 +76,7 @@ namespace FastnotePlus.Tests
 			{
 				try
 				{
-					Ui.Pump(() => Ui.Windows("to Evernote").Length == 1);
+					Ui.Pump(() => Windows("to Evernote").Length == 1);
 					using ( var second = Ui.StartProgram(path) )
 					{
 						Assert.True(second.WaitForExit(10000));
@@ -63,18 +84,19 @@ namespace FastnotePlus.Tests
 						Assert.Equal("", second.StandardError.ReadToEnd());
 					}
 					Assert.False(first.HasExited);
-					Assert.Single(Ui.Windows("to Evernote"));
+					Assert.Single(Windows("to Evernote"));
 
 					Ui.Settings(path, s => s.EnableSingleInstance = false);
 					using ( var third = Ui.StartProgram(path) )
 					{
-						Ui.Pump(() => Ui.Windows("to Evernote").Length == 2);
+						Ui.Pump(() => Windows("to Evernote").Length == 2);
 						third.Kill();
+						third.WaitForExit();
 					}
 				}
 				finally
 				{
-					first.Kill();
+					Stop(first);
 				}
 			}
 		}

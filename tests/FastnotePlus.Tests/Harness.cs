@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -140,22 +141,44 @@ namespace FastnotePlus.Tests
 		}
 
 		/// <summary>
-		/// Types the memo into the visible editor, presses Send and waits for the send to end.
+		/// Types the memo into the visible editor (null keeps what is there), presses Send, waits
+		/// for the send to end and returns the message boxes it showed.
 		/// </summary>
-		public static void Send(FormMain form, string memo)
+		public static List<string> Send(FormMain form, string memo)
 		{
 			var rich = Get<RichTextBox>(form, "richTextBoxBody");
-			if ( rich.Visible )
-			{
-				if ( memo != null ) rich.Text = memo;
-			}
-			else
-			{
-				Get<TextBox>(form, "textBoxBody").Text = memo;
-			}
+			if ( memo == null ) { }
+			else if ( rich.Visible ) rich.Text = memo;
+			else Get<TextBox>(form, "textBoxBody").Text = memo;
 			var send = Get<Button>(form, "buttonSendToEvernote");
-			send.PerformClick();
-			Pump(() => form.IsDisposed || send.Enabled);
+			using ( var dialogs = new Dialogs() )
+			{
+				send.PerformClick();
+				Pump(() => form.IsDisposed || send.Enabled);
+				return dialogs.Shown;
+			}
+		}
+
+		/// <summary>
+		/// Opens a modal dialog and, once it shows, does what a user would do in it; the dialog
+		/// must be closed by the action.
+		/// </summary>
+		public static void Modal<T>(Action open, Action<T> act) where T : Form
+		{
+			Exception failed = null;
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += (sender, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				if ( dialog == null ) return;
+				timer.Stop();
+				try { act(dialog); }
+				catch ( Exception ex ) { failed = ex; dialog.Close(); }
+			};
+			timer.Start();
+			open();
+			timer.Dispose();
+			if ( failed != null ) throw failed;
 		}
 
 		public static void Pump(Func<bool> done, int seconds = 30)
@@ -206,6 +229,56 @@ namespace FastnotePlus.Tests
 		{
 			_stop = true;
 			_thread.Join();
+		}
+	}
+
+	/// <summary>
+	/// An HTTP proxy on 127.0.0.1 that asks for Basic credentials and forwards only the requests
+	/// that carry the expected ones, to 127.0.0.1 whatever host they name: the service can then be
+	/// named by a host only the proxy knows (Mono's WebProxy never proxies a loopback address).
+	/// </summary>
+	sealed class Proxy
+	{
+		public readonly int Port;
+		public int Forwarded;
+		private readonly string _expected;
+		private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+
+		public Proxy(string user, string password)
+		{
+			_expected = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(user + ":" + password));
+			_listener.Start();
+			Port = ((IPEndPoint)_listener.LocalEndpoint).Port;
+			new Thread(() => { while ( true ) Handle(_listener.AcceptTcpClient()); }) { IsBackground = true }.Start();
+		}
+
+		private void Handle(TcpClient client)
+		{
+			using ( client )
+			{
+				var stream = client.GetStream();
+				var head = new List<byte>();
+				while ( !Encoding.ASCII.GetString(head.ToArray()).EndsWith("\r\n\r\n") ) head.Add((byte)stream.ReadByte());
+				var lines = Encoding.ASCII.GetString(head.ToArray()).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+				Func<string, string> header = name => lines.Skip(1).Where(l => l.StartsWith(name + ":", StringComparison.OrdinalIgnoreCase)).Select(l => l.Substring(name.Length + 1).Trim()).FirstOrDefault();
+				string reply;
+				byte[] body = new byte[0];
+				if ( header("Proxy-Authorization") != _expected )
+				{
+					reply = "HTTP/1.1 407 Proxy Authentication Required\r\nProxy-Authenticate: Basic realm=\"test\"\r\n";
+				}
+				else
+				{
+					if ( header("Expect") != null ) stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 100 Continue\r\n\r\n"), 0, 25);
+					var request = new byte[int.Parse(header("Content-Length"))];
+					for ( int read = 0; read < request.Length; ) read += stream.Read(request, read, request.Length - read);
+					body = new WebClient { Proxy = null }.UploadData(new UriBuilder(lines[0].Split(' ')[1]) { Host = "127.0.0.1" }.Uri, request);
+					Interlocked.Increment(ref Forwarded);
+					reply = "HTTP/1.1 200 OK\r\n";
+				}
+				var bytes = Encoding.ASCII.GetBytes(reply + "Content-Length: " + body.Length + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray();
+				stream.Write(bytes, 0, bytes.Length);
+			}
 		}
 	}
 }

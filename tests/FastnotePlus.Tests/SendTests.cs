@@ -27,7 +27,7 @@ namespace FastnotePlus.Tests
 		private string SendOne(Action<Settings> change, string memo)
 		{
 			var form = Ui.Open(SignedIn(change));
-			Ui.Send(form, memo);
+			Assert.Empty(Ui.Send(form, memo));
 			form.Close();
 			return _service.Read().Notes.Single().Content;
 		}
@@ -39,7 +39,7 @@ namespace FastnotePlus.Tests
 			var form = Ui.Open(mgr);
 			var label = Ui.Get<ToolStripLabel>(form, "toolStripLabelSendState");
 
-			Ui.Send(form, "first");
+			Assert.Empty(Ui.Send(form, "first"));
 			var store = _service.Read();
 			var notebook = store.Notebooks.Single(b => b.Name == DateTime.Now.ToString("yyyy年のメモ"));
 			var note = store.Notes.Single();
@@ -49,9 +49,9 @@ namespace FastnotePlus.Tests
 			Assert.Equal(store.Tags.Select(t => t.Guid), note.TagGuids);
 			Assert.Equal("投稿成功!", label.Text);
 
-			Ui.Send(form, "second");
+			Assert.Empty(Ui.Send(form, "second"));
 			mgr.Data.EnableAddTopOfText = false;
-			Ui.Send(form, "third");
+			Assert.Empty(Ui.Send(form, "third"));
 			store = _service.Read();
 			Assert.Equal(2, store.Tags.Count);
 			var content = store.Notes.Single().Content;
@@ -90,12 +90,7 @@ namespace FastnotePlus.Tests
 			foreach ( var c in cases )
 			{
 				var form = Ui.Open(Ui.Settings(Path.Combine(Ui.TempDir(), "settings.config"), s => s.AuthenticationResult = c.Auth));
-				using ( var dialogs = new Dialogs() )
-				{
-					Ui.Send(form, c.Memo);
-					Ui.Pump(() => dialogs.Shown.Count > 0);
-					Assert.StartsWith(c.Told, dialogs.Shown.Single());
-				}
+				Assert.StartsWith(c.Told, Ui.Send(form, c.Memo).Single());
 				Assert.False(form.IsDisposed);
 				Assert.Equal(c.Memo, Ui.Get<TextBox>(form, "textBoxBody").Text);
 				Assert.True(string.IsNullOrEmpty(Ui.Get<ToolStripLabel>(form, "toolStripLabelSendState").Text));
@@ -122,7 +117,7 @@ namespace FastnotePlus.Tests
 			rich.Text = "plain bold";
 			rich.Select(6, 4);
 			Ui.Get<ToolStripButton>(form, "toolStripButtonBold").PerformClick();
-			Ui.Send(form, null);
+			Assert.Empty(Ui.Send(form, null));
 			form.Close();
 			var content = _service.Read().Notes.Single().Content;
 			Assert.Contains("plain <strong>bold</strong>", content);
@@ -141,15 +136,33 @@ namespace FastnotePlus.Tests
 		{
 			var form = Ui.Open(SignedIn(s => { }));
 			var label = Ui.Get<ToolStripLabel>(form, "toolStripLabelSendState");
-			Ui.Send(form, "memo");
+			Assert.Empty(Ui.Send(form, "memo"));
 			Assert.Equal("", Ui.Get<TextBox>(form, "textBoxBody").Text);
 			Assert.Equal("投稿成功!", label.Text);
 			Ui.Pump(() => label.Text == "", 5);
 			form.Close();
 
 			form = Ui.Open(SignedIn(s => s.EnableExitApplicationAfterSend = true));
-			Ui.Send(form, "memo");
+			Assert.Empty(Ui.Send(form, "memo"));
 			Assert.True(form.IsDisposed);
+		}
+
+		[Fact]
+		public void TheServiceIsReachedThroughTheProxyWithItsCredentials()
+		{
+			var proxy = new Proxy("user", "pass");
+			var auth = _service.SignIn().Replace("127.0.0.1", "evernote.test");
+			SendOne(s =>
+			{
+				s.AuthenticationResult = auth;
+				s.UseProxy = true;
+				s.ProxyAddress = "127.0.0.1";
+				s.ProxyPort = proxy.Port.ToString();
+				s.ProxyUsername = "user";
+				s.ProxyPassword = "pass";
+			}, "memo");
+			// listNotebooks, createNotebook, findNotes and createNote
+			Assert.Equal(4, proxy.Forwarded);
 		}
 	}
 }

@@ -124,8 +124,7 @@ namespace FastnotePlus
 		{
 			Note newNote = new Note();
 			newNote.Title = noteTitle;
-			// As with notebooks, the service's returned note is discarded, so newNote lacks its
-			// Guid.
+			// The service's returned note is discarded, so newNote lacks its Guid.
 			_noteStore.createNote(_authenticationResult.AuthenticationToken, newNote);
 
 			return newNote;

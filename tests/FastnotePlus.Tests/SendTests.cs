@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Evernote.EDAM.Type;
 using Xunit;
 
 namespace FastnotePlus.Tests
@@ -60,6 +61,29 @@ namespace FastnotePlus.Tests
 			Assert.StartsWith("<?xml version=\"1.0\" encoding=\"UTF-8\"?><!DOCTYPE en-note SYSTEM \"http://xml.evernote.com/pub/enml2.dtd\"><en-note><div>", content);
 			Assert.EndsWith("</en-note>", content);
 			form.Close();
+		}
+
+		[Fact]
+		public void TheNoteIsFoundByItsExactTitleBehindAPageOfOthersAndKeepsItsOpenTag()
+		{
+			var settings = SignedIn(s => s.TimestampFormat = "'stamp'");
+			var mgr = new EvernoteManager();
+			mgr.SetAuthenticationResult(EvernoteOAuthUtils.StringToAuthenticationResult(settings.Data.AuthenticationResult));
+			mgr.CreateNoteStore(null);
+			var notebook = mgr.CreateNewNotebook(DateTime.Now.ToString("yyyy年のメモ"));
+			var title = DateTime.Now.ToString("yyyy/MM/dd");
+			for ( int i = 0; i < 10; i++ )
+			{
+				mgr.CreateNote(new Note { Title = title + " " + i, NotebookGuid = notebook.Guid, Content = EvernoteManager.MakeENML("<div>other</div>") });
+			}
+			mgr.CreateNote(new Note { Title = title, NotebookGuid = notebook.Guid, Content = EvernoteManager.MakeENML("<div>old</div>", "<en-note style=\"color:red\">") });
+
+			var form = Ui.Open(settings);
+			Assert.Empty(Ui.Send(form, "new"));
+			form.Close();
+			var notes = _service.Read().Notes;
+			Assert.Equal(11, notes.Count);
+			Assert.EndsWith("<en-note style=\"color:red\"><div>stamp</div><div>new</div><div><br /></div><div>old</div></en-note>", notes.Single(n => n.Title == title).Content);
 		}
 
 		[Fact]

@@ -108,12 +108,12 @@ namespace EvernoteServer
 			var token = "S=s1:U=" + USER_ID + ":" + NewGuid();
 			_store.Tokens.Add(token);
 			Save();
-			long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
+			var now = DateTime.UtcNow;
 			return new AuthenticationResult
 			{
 				AuthenticationToken = token,
-				CurrentTime = now,
-				Expiration = (long)(DateTime.UtcNow.AddYears(1) - new DateTime(1970, 1, 1)).TotalMilliseconds,
+				CurrentTime = Milliseconds(now),
+				Expiration = Milliseconds(now.AddYears(1)),
 				NoteStoreUrl = _baseUrl + "edam/note",
 				User = new User { Id = USER_ID },
 				WebApiUrlPrefix = _baseUrl + "shard/s1/",
@@ -214,6 +214,14 @@ namespace EvernoteServer
 				TagGuids = note.TagGuids,
 				TagNames = note.TagNames,
 			};
+		}
+
+		/// <summary>
+		/// Milliseconds since 1970 (UTC), as EDAM times are given.
+		/// </summary>
+		private static long Milliseconds(DateTime utc)
+		{
+			return (long)(utc - new DateTime(1970, 1, 1)).TotalMilliseconds;
 		}
 
 		private static NoteStoreReply Refuse(string message)

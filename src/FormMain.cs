@@ -161,12 +161,14 @@ namespace FastnotePlus
 
 		private void buttonSendToEvernote_Click(object sender, EventArgs e)
 		{
-			// The RTF box reports line breaks in Text as "\n" while the multiline TextBox uses
-			// "\r\n", so the separator travels with the text to find the first line later.
-			String body = (_settingManager.Data.NotationOfText == Settings.NOTATION_ID.RTF)	? richTextBoxBody.Text : textBoxBody.Text;
+			// The RTF box reports line breaks in Text as "\n" while the multiline TextBox's lines
+			// are joined with "\r\n" (Mono's TextBox itself holds "\n"), so the separator travels
+			// with the text to find the first line later.
+			String text = String.Join("\r\n", textBoxBody.Lines);
+			String body = (_settingManager.Data.NotationOfText == Settings.NOTATION_ID.RTF)	? richTextBoxBody.Text : text;
 			// For RTF the raw RTF markup is sent for conversion; for plain text and Markdown the
 			// same text goes in both slots.
-			String rtf  = (_settingManager.Data.NotationOfText == Settings.NOTATION_ID.RTF)	? richTextBoxBody.Rtf  : textBoxBody.Text;
+			String rtf  = (_settingManager.Data.NotationOfText == Settings.NOTATION_ID.RTF)	? richTextBoxBody.Rtf  : text;
 			String nl   = (_settingManager.Data.NotationOfText == Settings.NOTATION_ID.RTF)	? "\n" : "\r\n";
 			String[] args = new String[]{
 				body,

@@ -89,13 +89,13 @@ namespace FastnotePlus.Tests
 		[Fact]
 		public void EmptyNotebookNameSendsToTheDefaultNotebookAndFirstLineNamesTheNote()
 		{
-			SendOne(s => { s.NotebookNameOfEvernote = ""; s.EnableFirstLineToNoteName = true; }, " 題名 \r\nbody <b> & http://example.com/a?b=1");
+			SendOne(s => { s.NotebookNameOfEvernote = ""; s.EnableFirstLineToNoteName = true; }, " 題名 \nbody <b> & http://example.com/a?b=1");
 			var store = _service.Read();
 			var note = store.Notes.Single();
 			Assert.Equal(store.DefaultNotebookGuid, note.NotebookGuid);
 			Assert.Single(store.Notebooks);
 			Assert.Equal("題名", note.Title);
-			Assert.Contains("<div>body &lt;b&gt; &amp; <a href=\"http://example.com/a?b=1\">http://example.com/a?b=1</a></div>", note.Content);
+			Assert.Contains("</div><div> 題名 </div><div>body &lt;b&gt; &amp; <a href=\"http://example.com/a?b=1\">http://example.com/a?b=1</a></div>", note.Content);
 		}
 
 		[Fact]

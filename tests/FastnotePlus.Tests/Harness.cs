@@ -276,7 +276,8 @@ namespace FastnotePlus.Tests
 					Interlocked.Increment(ref Forwarded);
 					reply = "HTTP/1.1 200 OK\r\n";
 				}
-				var bytes = Encoding.ASCII.GetBytes(reply + "Content-Length: " + body.Length + "\r\nConnection: close\r\n\r\n").Concat(body).ToArray();
+				// Through a proxy, Mono keeps the connection open unless Proxy-Connection says close.
+				var bytes = Encoding.ASCII.GetBytes(reply + "Content-Length: " + body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n").Concat(body).ToArray();
 				stream.Write(bytes, 0, bytes.Length);
 			}
 		}

@@ -124,10 +124,7 @@ namespace FastnotePlus
 		{
 			Note newNote = new Note();
 			newNote.Title = noteTitle;
-			// The service's returned note is discarded, so newNote lacks its Guid.
-			_noteStore.createNote(_authenticationResult.AuthenticationToken, newNote);
-
-			return newNote;
+			return _noteStore.createNote(_authenticationResult.AuthenticationToken, newNote);
 		}
 
 		public Note CreateNote(Note note)
@@ -187,7 +184,7 @@ namespace FastnotePlus
 
 		/// <summary>
 		/// Each input line becomes one div; an empty line becomes a div holding a br so the blank
-		/// line keeps its height. Line text is not escaped.
+		/// line keeps its height. Line text is escaped.
 		/// </summary>
 		public static string ConvertENMLBody(string text)
 		{
@@ -196,7 +193,7 @@ namespace FastnotePlus
 			StringReader reader = new StringReader(text);
 			while (reader.Peek() > -1)
 			{
-				string line = reader.ReadLine();
+				string line = Utils.EscapeString(reader.ReadLine());
 
 				if(line.Length == 0)
 				{

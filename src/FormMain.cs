@@ -50,10 +50,9 @@ namespace FastnotePlus
 
 			if ( setting.EnableAutoSaveWindowState )
 			{
-				// The range check uses the saved values; the window's current location is stored
-				// only when those values are on the primary screen.
-				if ( setting.WindowPosX >= 0 && setting.WindowPosX < Screen.PrimaryScreen.Bounds.Width &&
-					setting.WindowPosY >= 0 && setting.WindowPosY < Screen.PrimaryScreen.Bounds.Height)
+				// The window's current location is stored only when it is on the primary screen.
+				if ( this.Location.X >= 0 && this.Location.X < Screen.PrimaryScreen.Bounds.Width &&
+					this.Location.Y >= 0 && this.Location.Y < Screen.PrimaryScreen.Bounds.Height)
 				{
 					setting.WindowPosX = this.Location.X;
 					setting.WindowPosY = this.Location.Y;
@@ -342,13 +341,15 @@ namespace FastnotePlus
 					backgroundWorkerToEvernote.ReportProgress(BGWORKER_REPORT, "タグ検索中...");
 
 					var sepa = new Char[] { ',' };
-					// Tags are comma separated; empty entries are dropped and each name is
-					// trimmed, so "a, ,b" yields "a" and "b".
+					// Tags are comma separated; each name is trimmed and blank entries are
+					// dropped, so "a, ,b" yields "a" and "b".
 					var tagStr = setting.TagsOfEvernote.Split(sepa, StringSplitOptions.RemoveEmptyEntries);
 					var tagList = mgr.GetTagList();
 					foreach ( var t in tagStr )
 					{
 						var tag = t.Trim();
+						if ( tag.Length == 0 )
+							continue;
 						Boolean isExist = false;
 						foreach ( var e1 in tagList )
 						{
@@ -585,8 +586,13 @@ namespace FastnotePlus
 
 		private void backgroundWorkerToEvernote_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			// Result is always a Boolean here because DoWork sets it first thing.
-			if ( (Boolean)e.Result == true )
+			// DoWork sets Result first thing, so it is a Boolean unless DoWork threw; then reading
+			// it would throw, and the error is told instead.
+			if ( e.Error != null )
+			{
+				Utils.ShowExceptionDialog("投稿に失敗しました。", "エラー", e.Error);
+			}
+			if ( e.Error == null && (Boolean)e.Result == true )
 			{
 				//	送信成功後の動作
 				if ( _settingManager.Data.EnableExitApplicationAfterSend )
@@ -643,7 +649,7 @@ namespace FastnotePlus
 		{
 			if ( richTextBoxBody.SelectionLength == 0 )
 				return;
-			richTextBoxBody.Text = richTextBoxBody.Text.Remove(richTextBoxBody.SelectionStart, richTextBoxBody.SelectionLength);
+			richTextBoxBody.SelectedText = "";
 		}
 
 		private void toolStripMenuItemSelectAll_Click(object sender, EventArgs e)
@@ -674,9 +680,11 @@ namespace FastnotePlus
 			else if ( richTextBoxBody.SelectionCharOffset < 0 )
 			{
 				toolStripButtonSubscript.Checked = true;
+				toolStripButtonSuperscript.Checked = false;
 			}
 			else if ( richTextBoxBody.SelectionCharOffset > 0 )
 			{
+				toolStripButtonSubscript.Checked = false;
 				toolStripButtonSuperscript.Checked = true;
 			}
 
@@ -798,6 +806,7 @@ namespace FastnotePlus
 			{
 				richTextBoxBody.SelectionColor = dlg.Color;
 			}
+			dlg.Dispose();
 		}
 
 		private void toolStripButtonSubscript_Click(object sender, EventArgs e)

@@ -99,9 +99,8 @@ namespace FastnotePlus
         /// </summary>
         public static Boolean CompareStringArray(String[] strs1, String[] strs2)
         {
-            // Order-insensitive membership check: each item of the first array must occur
-            // somewhere in the second. With equal lengths, duplicates can still make ["a","a"]
-            // match ["a","b"].
+            // Order-insensitive check: each item of the first array must be matched by an item
+            // of the second not matched before, so ["a","a"] does not match ["a","b"].
             if (strs1.Length != strs2.Length)
             {
                 // 配列数が違う場合は一致しない
@@ -113,13 +112,15 @@ namespace FastnotePlus
                 return true;
             }
 
+            Boolean[] matched = new Boolean[strs2.Length];
             for (int i = 0; i < strs1.Length; i++)
             {
                 Boolean compflag = false;
                 for (int j = 0; j < strs2.Length; j++)
                 {
-                    if (strs1[i].CompareTo(strs2[j]) == 0)
+                    if (!matched[j] && strs1[i].CompareTo(strs2[j]) == 0)
                     {
+                        matched[j] = true;
                         compflag = true;
                         break;
                     }
@@ -219,9 +220,9 @@ namespace FastnotePlus
         /// </summary>
         public static String TextUrlToHtmlLink(String str)
         {
-            // Characters outside the listed set, such as "<" or a space, end the link; escaped
-            // text thus stops at "&lt;" only after "&" is taken in.
-            return Regex.Replace(str, "s?https?://[-_.!~*'()a-zA-Z0-9;/?:@&=+$,%#]+", "<a href=\"$&\">$&</a>");
+            // Characters outside the listed set, such as "<" or a space, end the link; in escaped
+            // text so do "&lt;", "&gt;" and "&quot;".
+            return Regex.Replace(str, "s?https?://(?:(?!&(?:lt|gt|quot);)[-_.!~*'()a-zA-Z0-9;/?:@&=+$,%#])+", "<a href=\"$&\">$&</a>");
         }
 
         /// <summary>

@@ -84,9 +84,13 @@ namespace FastnotePlus.Tests
 			Assert.Equal("world", _rich.Text);
 			Assert.Equal("hello ", Clipboard.GetText());
 			_rich.Text = "worldhello";
+			_rich.Select(5, 5);
+			_rich.SelectionFont = new Font(_rich.Font, FontStyle.Bold);
 			_rich.Select(0, 5);
 			Click("toolStripMenuItemDelete");
 			Assert.Equal("hello", _rich.Text);
+			_rich.Select(0, 5);
+			Assert.True(_rich.SelectionFont.Bold);
 
 			_rich.ClearUndo();
 			_rich.Select(5, 0);
@@ -115,14 +119,21 @@ namespace FastnotePlus.Tests
 			Assert.Equal(new Size(500, 300), form.Size);
 			form.Close();
 
-			// A position off the screen is neither applied nor replaced; the size still is.
+			// A saved position off the screen is not applied, and the window's position on close
+			// replaces it; a position off the screen on close is not stored. The size always is.
 			form = Ui.Open(Ui.Settings(path, s => s.WindowPosX = 50000));
 			Assert.NotEqual(50000, form.Location.X);
 			Assert.Equal(new Size(500, 300), form.Size);
+			form.Location = new Point(60, 40);
 			form.Size = new Size(450, 250);
 			form.Close();
 			saved = Ui.Settings(path).Data;
-			Assert.Equal(new[] { 50000, 80, 450, 250 }, new[] { saved.WindowPosX, saved.WindowPosY, saved.WindowWidth, saved.WindowHeight });
+			Assert.Equal(new[] { 60, 40, 450, 250 }, new[] { saved.WindowPosX, saved.WindowPosY, saved.WindowWidth, saved.WindowHeight });
+			form = Ui.Open(Ui.Settings(path));
+			form.Location = new Point(-100, 40);
+			form.Close();
+			saved = Ui.Settings(path).Data;
+			Assert.Equal(new[] { 60, 40, 450, 250 }, new[] { saved.WindowPosX, saved.WindowPosY, saved.WindowWidth, saved.WindowHeight });
 		}
 	}
 }

@@ -25,6 +25,14 @@ namespace FastnotePlus.Tests
 			});
 		}
 
+		private static EvernoteManager Manager(SettingManager settings)
+		{
+			var mgr = new EvernoteManager();
+			mgr.SetAuthenticationResult(EvernoteOAuthUtils.StringToAuthenticationResult(settings.Data.AuthenticationResult));
+			mgr.CreateNoteStore(null);
+			return mgr;
+		}
+
 		private string SendOne(Action<Settings> change, string memo)
 		{
 			var form = Ui.Open(SignedIn(change));
@@ -36,7 +44,7 @@ namespace FastnotePlus.Tests
 		[Fact]
 		public void FirstMemoCreatesNotebookTagsAndNoteThenMemosAreAddedToIt()
 		{
-			var mgr = SignedIn(s => s.TagsOfEvernote = "仕事, memo");
+			var mgr = SignedIn(s => s.TagsOfEvernote = "仕事, , memo");
 			var form = Ui.Open(mgr);
 			var label = Ui.Get<ToolStripLabel>(form, "toolStripLabelSendState");
 
@@ -67,9 +75,7 @@ namespace FastnotePlus.Tests
 		public void TheNoteIsFoundByItsExactTitleBehindAPageOfOthersAndKeepsItsOpenTag()
 		{
 			var settings = SignedIn(s => s.TimestampFormat = "'stamp'");
-			var mgr = new EvernoteManager();
-			mgr.SetAuthenticationResult(EvernoteOAuthUtils.StringToAuthenticationResult(settings.Data.AuthenticationResult));
-			mgr.CreateNoteStore(null);
+			var mgr = Manager(settings);
 			var notebook = mgr.CreateNewNotebook(DateTime.Now.ToString("yyyy年のメモ"));
 			var title = DateTime.Now.ToString("yyyy/MM/dd");
 			for ( int i = 0; i < 10; i++ )
@@ -84,6 +90,16 @@ namespace FastnotePlus.Tests
 			var notes = _service.Read().Notes;
 			Assert.Equal(11, notes.Count);
 			Assert.EndsWith("<en-note style=\"color:red\"><div>stamp</div><div>new</div><div><br /></div><div>old</div></en-note>", notes.Single(n => n.Title == title).Content);
+		}
+
+		[Fact]
+		public void ANoteCreatedByTitleIsUpdatedWithItsLinesEscaped()
+		{
+			var mgr = Manager(SignedIn(s => { }));
+			var note = mgr.CreateNewNote("title");
+			note.Content = EvernoteManager.MakeENML(EvernoteManager.ConvertENMLBody("a & <b>\r\n\r\nc"));
+			mgr.UpdateNote(note);
+			Assert.EndsWith("<en-note><div>a &amp; &lt;b&gt;</div><div><br /></div><div>c</div></en-note>", _service.Read().Notes.Single().Content);
 		}
 
 		[Fact]
@@ -107,6 +123,7 @@ namespace FastnotePlus.Tests
 			{
 				new { Memo = "", Auth = with(0, auth[0]), Told = "入力: 投稿内容が入力されていません。" },
 				new { Memo = "memo", Auth = "", Told = "Evernote認証: Evernoteの認証設定がされていません。" },
+				new { Memo = "memo", Auth = "unreadable", Told = "エラー: 投稿に失敗しました。" },
 				new { Memo = "memo", Auth = with(2, "0"), Told = "Evernote認証: OAuth 認証の有効期限がきれました。" },
 				new { Memo = "memo", Auth = with(0, "S=s1:U=1:forged"), Told = "Evernote認証: Evernote 認証に失敗しました。" },
 				new { Memo = "memo", Auth = with(3, "http://127.0.0.1:" + Ui.FreePort() + "/edam/note"), Told = "接続失敗: 接続に失敗しました。" },

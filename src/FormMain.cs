@@ -351,15 +351,15 @@ namespace FastnotePlus
 						if ( tag.Length == 0 )
 							continue;
 						Boolean isExist = false;
-						foreach ( var e1 in tagList )
+						foreach ( var existingTag in tagList )
 						{
 							// Matching uses CompareTo, a culture-sensitive comparison against the
 							// server's tag list fetched once before the loop.
-							if ( e1.Name.CompareTo(tag) == 0 )
+							if ( existingTag.Name.CompareTo(tag) == 0 )
 							{
 								isExist = true;
-								tags.Add(e1.Name);
-								tagGuids.Add(e1.Guid);
+								tags.Add(existingTag.Name);
+								tagGuids.Add(existingTag.Guid);
 								break;
 							}
 						}
@@ -368,9 +368,9 @@ namespace FastnotePlus
 						if ( isExist == false )
 						{
 							backgroundWorkerToEvernote.ReportProgress(BGWORKER_REPORT, "タグ作成中...");
-							var t1 = mgr.CreateNewTag(tag);
-							tags.Add(t1.Name);
-							tagGuids.Add(t1.Guid);
+							var newTag = mgr.CreateNewTag(tag);
+							tags.Add(newTag.Name);
+							tagGuids.Add(newTag.Guid);
 						}
 					}
 				}
@@ -520,17 +520,16 @@ namespace FastnotePlus
 				}
 			}
 
-			var newText = sendText;
-			String oldText;
-			var oldNote = EvernoteManager.GetContent(note, out oldText);
+			String startContentString;
+			var oldContent = EvernoteManager.GetContent(note, out startContentString);
 			// A null result means there is no prior content, so the note is created instead of
 			// updated.
-			if ( oldNote == null )
+			if ( oldContent == null )
 			{
 				backgroundWorkerToEvernote.ReportProgress(BGWORKER_REPORT, "ノート作成中...");
 				try
 				{
-					note.Content = EvernoteManager.MakeENML(newText, "");
+					note.Content = EvernoteManager.MakeENML(sendText, "");
 					mgr.CreateNote(note);
 				}
 				catch ( Exception ex )
@@ -548,15 +547,15 @@ namespace FastnotePlus
 					// below it.
 					if ( setting.EnableAddTopOfText )
 					{
-						newText = newText + oldNote;
+						sendText = sendText + oldContent;
 					}
 					else
 					{
-						newText = oldNote + newText;
+						sendText = oldContent + sendText;
 					}
-					// The previous content is passed along with the combined text when building
-					// the ENML.
-					note.Content = EvernoteManager.MakeENML(newText, oldText);
+					// The note's own en-note open tag is passed along with the combined text when
+					// building the ENML, so its attributes are kept.
+					note.Content = EvernoteManager.MakeENML(sendText, startContentString);
 
 					mgr.UpdateNote(note);
 				}

@@ -95,10 +95,9 @@ namespace FastnotePlus
 		public Note FindNoteWithContents(String noteTitle, NoteFilter filter)
 		{
 			int offset = 0;
-			int pageSize = PAGE_SIZE;
 			do
 			{
-				List<Note> notes = _noteStore.findNotes(_authenticationResult.AuthenticationToken, filter, offset, pageSize).Notes;
+				List<Note> notes = _noteStore.findNotes(_authenticationResult.AuthenticationToken, filter, offset, PAGE_SIZE).Notes;
 				if (notes.Count == 0)
 				{
 					return null;
@@ -113,7 +112,7 @@ namespace FastnotePlus
 
 				}
 
-				offset += pageSize;
+				offset += PAGE_SIZE;
 			}
 			while (offset < Evernote.EDAM.Limits.Constants.EDAM_USER_NOTES_MAX);
 			return null;

@@ -8,7 +8,7 @@ using Xunit;
 namespace FastnotePlus.Tests
 {
 	/// <summary>
-	/// Jobs 9 to 11: the rich text box's toolbar and edit menu, and the window state.
+	/// The rich text box's toolbar and edit menu, and the window state.
 	/// </summary>
 	public class EditorTests : IDisposable
 	{

@@ -8,7 +8,7 @@ using Xunit;
 namespace FastnotePlus.Tests
 {
 	/// <summary>
-	/// Jobs 5 to 8 and 12: a memo sent from the main window to the service stand-in.
+	/// A memo sent from the main window to the service stand-in.
 	/// </summary>
 	public class SendTests
 	{

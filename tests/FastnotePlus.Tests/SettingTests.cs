@@ -7,7 +7,7 @@ using Xunit;
 namespace FastnotePlus.Tests
 {
 	/// <summary>
-	/// Jobs 3 and 4: the settings dialog opened with the main window's cog button.
+	/// The settings dialog opened with the main window's cog button.
 	/// </summary>
 	public class SettingTests
 	{

@@ -7,7 +7,7 @@ using Xunit;
 namespace FastnotePlus.Tests
 {
 	/// <summary>
-	/// Jobs 1 and 2: the built program started as its users start it.
+	/// The built program started as its users start it.
 	/// </summary>
 	public class StartTests
 	{
